@@ -269,6 +269,7 @@ namespace Biome_Flora
                     ZoneManager.OnVanillaClutterAvailable += DisableOrEnableAllVanillaClutter;
 
                     PrefabManager.OnVanillaPrefabsAvailable += AddSFX;
+                    PrefabManager.OnPrefabsRegistered += FixSFX;
                 }
             }
             catch (Exception e)
@@ -737,9 +738,8 @@ namespace Biome_Flora
         {
             try
             {
-                // This iterates the same name list as the single variant, so each prefab in that
-                // list is registered a second time with the detailed density.
-                foreach (var grassName in noBiomeClutterList)
+                // The detailed prefabs have their own list and their own density.
+                foreach (var grassName in noBiomeClutterDetailedList)
                 {
                     var grassVar = floraAssets.LoadAsset<GameObject>(grassName);
                     if (grassVar != null)
@@ -766,9 +766,8 @@ namespace Biome_Flora
         {
             try
             {
-                // This iterates the same name list as the single variant, so each prefab is also
-                // registered with the cross density.
-                foreach (var grassName in noBiomeClutterList)
+                // The cross prefabs have their own list and their own density.
+                foreach (var grassName in noBiomeClutterCrossList)
                 {
                     var grassVar = floraAssets.LoadAsset<GameObject>(grassName);
                     if (grassVar != null)
@@ -2049,7 +2048,7 @@ namespace Biome_Flora
     };
     
     /// <summary>
-    /// All three grass methods read this list, so adding a name here registers it three times.
+    /// The single grass list. The detailed and cross grass methods read their own lists below.
     /// </summary>
     public string[] noBiomeClutterList =
     {
