@@ -156,7 +156,7 @@ namespace BepInEx.Configuration
             return entry;
         }
 
-        public void Save()
+        internal void Save()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             var lines = new List<string>();
