@@ -175,8 +175,8 @@ namespace Biome_Flora
                     // Must run before any method that calls floraAssets.LoadAsset. Everything
                     // after this line depends on the bundle.
                     LoadBundle();
-                    // Called here and again when vanilla prefabs become available, so the sound
-                    // prefabs get a second registration attempt at that point.
+                    // Registered once, here; FixSFX gives them the game's mixer group once the
+                    // prefabs are registered.
                     AddSFX();
                     AddPrefabs();
                     // Items are registered before the conversions, alloy recipes and cultivator
@@ -268,7 +268,6 @@ namespace Biome_Flora
                     // game session.
                     ZoneManager.OnVanillaClutterAvailable += DisableOrEnableAllVanillaClutter;
 
-                    PrefabManager.OnVanillaPrefabsAvailable += AddSFX;
                     PrefabManager.OnPrefabsRegistered += FixSFX;
                 }
             }
