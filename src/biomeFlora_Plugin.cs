@@ -175,8 +175,8 @@ namespace Biome_Flora
                     // Must run before any method that calls floraAssets.LoadAsset. Everything
                     // after this line depends on the bundle.
                     LoadBundle();
-                    // Registered once, here; FixSFX gives them the game's mixer group once the
-                    // prefabs are registered.
+                    // The sound prefabs are registered once, here; FixSFX gives them the game's
+                    // mixer group once the prefabs are registered.
                     AddSFX();
                     AddPrefabs();
                     // Items are registered before the conversions, alloy recipes and cultivator
